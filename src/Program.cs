@@ -68,9 +68,9 @@ namespace TestSort
 
         private static void PrintRes(TimeSpan time, string algoritmo)
         {
-            // Only the Seconds and Milliseconds components are printed, so a run of 1 minute 2.5
-            // seconds shows as 2 seconds and 500 millis.
-            Console.WriteLine(algoritmo + " tempo impiegeto: " + time.Seconds + " secondi e " + time.Milliseconds + " millesimi");
+            // The whole seconds and the Milliseconds component are printed, so a run of 1 minute
+            // 2.5 seconds shows as 62 seconds and 500 millis.
+            Console.WriteLine(algoritmo + " tempo impiegeto: " + (int)time.TotalSeconds + " secondi e " + time.Milliseconds + " millesimi");
         }
 
         public static void Main(string[] args)
