@@ -54,13 +54,11 @@ namespace TestSort
         public static bool is_ordered(string[] list)
         {
             bool res = true;
-            int a;
             // Compares each neighbour pair without regard to case; a list of zero or one element
             // never enters the loop and counts as ordered.
-            for (int i = 0, j = list.Length - 1; (i < j) && res; i = a)
+            for (int i = 0, j = list.Length - 1; (i < j) && res; i++)
             {
-                a = i + 1;
-                res = String.Compare(list[i], list[a], StringComparison.OrdinalIgnoreCase) <= 0;
+                res = String.Compare(list[i], list[i + 1], StringComparison.OrdinalIgnoreCase) <= 0;
             }
             return res;
 
